@@ -1,0 +1,70 @@
+using UnityEngine;
+
+public class NoThanks : MonoBehaviour {
+
+	public Vector3 originalScale;
+	public Vector3 onButtonPressScale;
+
+	/// <summary>
+	/// Assigned only in the Began branch. The Ended branch relies on the touch having begun over
+	/// this button.
+	/// </summary>
+	private FinalScoreDisplay finalScoreDisplay;
+
+	public GameObject RateItContainer;
+
+	// Use this for initialization
+	void Start () {
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		if (Input.touchCount == 1) {
+			
+			Touch touch = Input.GetTouch (0);
+			
+			Vector3 wp = Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position);
+			Vector2 tP = new Vector2 (wp.x, wp.y);
+			
+			
+			if (collider2D == Physics2D.OverlapPoint (tP)) {
+				
+				if (Input.GetTouch (0).phase == TouchPhase.Began) {
+					
+					transform.localScale = onButtonPressScale;
+					finalScoreDisplay = Camera.main.GetComponent<FinalScoreDisplay>();
+					finalScoreDisplay.playButtonSound();
+				} 
+				
+				if (Input.GetTouch (0).phase == TouchPhase.Stationary) {
+					
+					transform.localScale = onButtonPressScale;
+					
+					
+				} 
+				
+				if (Input.GetTouch (0).phase == TouchPhase.Ended) {
+					
+					transform.localScale = onButtonPressScale;
+					// Persisted in PlayerPrefs before the prompt is hidden. RemindMeLater writes
+					// no flag.
+					PlayerPrefs.SetInt ("mustNotShowRateIt", 1);
+					finalScoreDisplay.ActivateGUI();
+					RateItContainer.SetActive(false);
+
+				}
+			}
+			
+			
+			
+			
+			if (touch.phase == TouchPhase.Ended) {
+				transform.localScale = originalScale;
+			}
+			
+		}
+		
+	}
+}

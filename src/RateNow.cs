@@ -1,0 +1,67 @@
+using UnityEngine;
+
+public class RateNow : MonoBehaviour {
+
+	public Vector3 originalScale;
+	public Vector3 onButtonPressScale;
+
+	private FinalScoreDisplay finalScoreDisplay;
+
+	public GameObject RateItContainer;
+
+	// Use this for initialization
+	void Start () {
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		if (Input.touchCount == 1) {
+			
+			Touch touch = Input.GetTouch (0);
+			
+			Vector3 wp = Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position);
+			Vector2 tP = new Vector2 (wp.x, wp.y);
+			
+			
+			if (collider2D == Physics2D.OverlapPoint (tP)) {
+				
+				if (Input.GetTouch (0).phase == TouchPhase.Began) {
+					
+					transform.localScale = onButtonPressScale;
+					// Fetched only on Began. The Ended branch below needs it, so the touch must
+					// begin over this button.
+					finalScoreDisplay = Camera.main.GetComponent<FinalScoreDisplay>();
+					finalScoreDisplay.playButtonSound();
+				} 
+				
+				if (Input.GetTouch (0).phase == TouchPhase.Stationary) {
+					
+					transform.localScale = onButtonPressScale;
+
+									
+				} 
+				
+				if (Input.GetTouch (0).phase == TouchPhase.Ended) {
+					
+					transform.localScale = onButtonPressScale;
+					// Written before OpenURL, which can send the app to the background.
+					PlayerPrefs.SetInt("alreadyRated",1);
+					RateItContainer.SetActive(false);
+					finalScoreDisplay.ActivateGUI();
+					Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.jumpgame&hl=en");
+				}
+			}
+			
+			
+			
+			
+			if (touch.phase == TouchPhase.Ended) {
+				transform.localScale = originalScale;
+			}
+			
+		}
+		
+	}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class RateNowHomePage : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if (Input.touchCount == 1) {
+			Vector3 wp = Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position);
+			Vector2 touchPos = new Vector2 (wp.x, wp.y);
+			
+			// Hit test with an empty body, so a touch here changes nothing.
+			if (collider2D == Physics2D.OverlapPoint (touchPos)) {
+				
+			}
+			
+		}
+
+	}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class SoundScript : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		// Left-button hit test whose body is empty, so a hit changes nothing.
+		if (Input.GetMouseButtonDown (0)) {
+			Vector3 wp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+			Vector2 touchPos = new Vector2 (wp.x, wp.y);
+			
+			if (collider2D == Physics2D.OverlapPoint (touchPos)) {
+				
+			}
+		}
+		
+		
+	}
+}
