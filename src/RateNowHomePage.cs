@@ -14,9 +14,9 @@ public class RateNowHomePage : MonoBehaviour {
 			Vector3 wp = Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position);
 			Vector2 touchPos = new Vector2 (wp.x, wp.y);
 			
-			// Hit test with an empty body, so a touch here changes nothing.
 			if (collider2D == Physics2D.OverlapPoint (touchPos)) {
-				
+				PlayerPrefs.SetInt("alreadyRated",1);
+				Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.jumpgame&hl=en");
 			}
 			
 		}

@@ -208,6 +208,7 @@ public class TapToJump : MonoBehaviour {
 	public void SetUmbrellaModeOn (float duration, float velocitylimit) {
 		// Reset before the coroutine starts, because its loop counts up from this field.
 		umbrellaTimeTracker = 0;
+		UmbrellaMode = true;
 
 		UmbrellaUI.SetActive (true);
 		StartCoroutine(UmbrellaCoroutine (duration,velocitylimit));
