@@ -42,14 +42,21 @@ public abstract class GameTest : IDisposable {
 
 	protected static TapToJump Player { get { return Get<TapToJump> ("Player"); } }
 
-	// A level piece's script, on an object with a collider as a piece holds it, in MainGame.
+	// A level piece's script, on an object with a collider, sprite and animator as a piece holds it.
 	protected static T Piece<T> (string name, float x, float y) where T : Component, new() {
 		GameObject g = new GameObject (name);
 		g.transform.position = new Vector3 (x, y, 0);
 		g.AddComponent<BoxCollider2D> ();
-		g.AddComponent<Rigidbody2D> ().isKinematic = true;
+		g.AddComponent<SpriteRenderer> ();
 		g.AddComponent<Animator> ();
 		return g.AddComponent<T> ();
+	}
+
+	// A piece that moves: with a kinematic body.
+	protected static T Moving<T> (string name, float x, float y) where T : Component, new() {
+		T piece = Piece<T> (name, x, y);
+		piece.gameObject.AddComponent<Rigidbody2D> ().isKinematic = true;
+		return piece;
 	}
 
 	// The same piece under the falling player.

@@ -22,6 +22,7 @@ public class PlayTests : GameTest {
 		Assert.Equal (10f, Player.rigidbody2D.velocity.y);
 		Assert.NotNull (GameObject.Find ("SantaEffect"));
 		Program.Wait (1);
+		Assert.Equal ("Foreground", Get<Renderer> ("SantaEffect").sortingLayerName);
 		Assert.True (Get<Transform> ("Main Camera").position.y > 2);
 		Program.Wait (1.5f);
 		Assert.Null (GameObject.Find ("SantaEffect"));
@@ -72,5 +73,61 @@ public class PlayTests : GameTest {
 				Assert.InRange (index, 1, 23);
 		}
 		Assert.Equal (13, Host.objects.FindAll (g => g.name.StartsWith ("Level")).Count);
+	}
+
+	[Fact]
+	public void FallingOutStoresTheScoresAndLoadsGameOver () {
+		Program.Wait (12);
+		Assert.Contains ("sound: deathByMiss", Printed);
+		Assert.True (PlayerPrefs.GetInt ("Distance") > 10);
+		Assert.Equal ("GameOverScene", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void TheDestroyerStoresTheCountsAndTheHeightTakenEachSecond () {
+		Player.transform.position = new Vector3 (0, 12.9f, 0);
+		Player.coinScore = 2;
+		Player.starScore = 5;
+		Program.Wait (1.1f);
+		Player.dead = true;
+		Player.transform.position = Get<Transform> ("CharacterDestroyer").position;
+		Host.Frame ();
+		Assert.DoesNotContain ("deathByMiss", Printed);
+		Assert.Equal (12, PlayerPrefs.GetInt ("Distance"));
+		Assert.Equal (2, PlayerPrefs.GetInt ("CoinScore"));
+		Assert.Equal (5, PlayerPrefs.GetInt ("StarScore"));
+		Program.Wait (0.9f);
+		Assert.Equal ("MainGame", Application.loadedLevelName);
+		Program.Wait (0.2f);
+		Assert.Equal ("GameOverScene", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void PauseStopsTimeUntilPlayAndHomeReturnsAtNormalSpeed () {
+		Program.Tap ("Pause");
+		Assert.Equal (0f, Time.timeScale);
+		Assert.NotNull (GameObject.Find ("PauseUI"));
+		Program.Wait (6);
+		Assert.True (Player.rigidbody2D.isKinematic);
+		Program.Tap ("Resume");
+		Assert.Equal (1f, Time.timeScale);
+		Assert.Null (GameObject.Find ("PauseUI"));
+		Program.Key ("Escape", 0);
+		Assert.Equal (0f, Time.timeScale);
+		Program.Tap ("Home");
+		Assert.Equal ("StartScreen", Application.loadedLevelName);
+		Assert.Equal (1f, Time.timeScale);
+	}
+
+	[Fact]
+	public void SendingTheAppAwayPausesIt () {
+		Program.Command ("background");
+		Assert.Equal (0f, Time.timeScale);
+		Assert.NotNull (GameObject.Find ("PauseUI"));
+	}
+
+	[Fact]
+	public void MainGameLoadsABannerAtTheBottom () {
+		Assert.Contains ("banner: ca-app-pub-0000000000000000/0000000000 320x50 at Bottom, request loaded", Printed);
 	}
 }
