@@ -95,13 +95,13 @@ public class PieceTests : GameTest {
 		Host.Frame ();
 		Assert.Equal ("1", Get<GUIText> ("StarText").text);
 		Assert.True (Get<ParticleSystem> ("RedEffect").isPlaying);
+		Assert.Contains ("sound: greenCol", Printed);
 	}
 
 	[Theory]
-	[InlineData ("GreenSmiley", "greenCol")]
 	[InlineData ("YellowSmiley", "yellowCol")]
 	[InlineData ("BlueCol", "blueCol")]
-	public void EachStarPlaysItsOwnSound (string name, string sound) {
+	public void TheOtherStarsPlayTheirOwnSounds (string name, string sound) {
 		Piece<UpwardsPropellerScript> (name, 0, -2);
 		Host.Frame ();
 		Assert.Equal (1, Player.starScore);

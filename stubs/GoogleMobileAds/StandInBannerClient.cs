@@ -10,29 +10,25 @@ namespace GoogleMobileAds.Common {
 		string adUnitId;
 		AdSize adSize;
 		AdPosition position;
-		bool shown;
 
 		public void CreateBannerView (string adUnitId, AdSize adSize, AdPosition position) {
 			this.adUnitId = adUnitId;
 			this.adSize = adSize;
 			this.position = position;
-			shown = true;
 		}
 
 		public void LoadAd (AdRequest request) {
-			Console.WriteLine ("banner: " + adUnitId + " " + adSize.width + "x" + adSize.height + " at " + position + (shown ? "" : " (hidden)") + ", request loaded");
+			Console.WriteLine ("banner: " + adUnitId + " " + adSize.width + "x" + adSize.height + " at " + position + ", request loaded");
 		}
 
+		// Nothing is drawn, so there is nothing to show, hide or free.
 		public void ShowBannerView () {
-			shown = true;
 		}
 
 		public void HideBannerView () {
-			shown = false;
 		}
 
 		public void DestroyBannerView () {
-			adUnitId = null;
 		}
 	}
 }

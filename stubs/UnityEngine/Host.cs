@@ -79,11 +79,6 @@ namespace UnityEngine {
 			touching.Clear ();
 		}
 
-		public static void Run (float seconds) {
-			for (int i = 0; i < Math.Round (seconds * 60); i++)
-				Frame ();
-		}
-
 		public static void Frame () {
 			frames++;
 			Time.deltaTime = Time.timeScale / 60f;

@@ -74,9 +74,6 @@ namespace UnityEngine {
 		bool active = true;
 		Transform ownTransform;
 
-		public GameObject () : this ("New Game Object") {
-		}
-
 		public GameObject (string name) : this (name, true) {
 		}
 
