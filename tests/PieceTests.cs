@@ -159,7 +159,7 @@ public class PieceTests : GameTest {
 		Host.Frame ();
 		Assert.True (Player.UmbrellaMode);
 		Assert.NotNull (GameObject.Find ("UmbrellaUI"));
-		Umbrella second = Piece<Umbrella> ("Umbrella2", 0, Player.transform.position.y);
+		Piece<Umbrella> ("Umbrella2", 0, Player.transform.position.y);
 		Player.rigidbody2D.velocity = new Vector2 (0, -6);
 		Host.Frame ();
 		Assert.Equal (-2f, Player.rigidbody2D.velocity.y);
