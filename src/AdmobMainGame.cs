@@ -3,10 +3,13 @@ using GoogleMobileAds.Api;
 
 public class AdmobMainGame : MonoBehaviour {
 
+	BannerView bannerView;
+
 	// Use this for initialization
 	void Start () {
-		// Banner is created once when the scene starts and anchored to the screen bottom.
-		BannerView bannerView = new BannerView (
+		// Banner is created when the scene starts, anchored to the screen bottom, and destroyed with
+		// the scene.
+		bannerView = new BannerView (
 			"ca-app-pub-0000000000000000/0000000000",
 			AdSize.Banner,
 			AdPosition.Bottom);
@@ -15,5 +18,9 @@ public class AdmobMainGame : MonoBehaviour {
 		AdRequest request = new AdRequest.Builder ().Build();
 		// Load the banner with the request.
 		bannerView.LoadAd(request);
+	}
+
+	void OnDestroy () {
+		bannerView.Destroy ();
 	}
 }

@@ -15,8 +15,8 @@ public class ConstantPropellers : MonoBehaviour {
 
 
 	void OnTriggerEnter2D (Collider2D other) {
-		// Ignored while any boost is running, so boost timers never stack.
-		if (!playerScript.hasCollectSuperJump && !playerScript.isInitialBoostOn) {
+		// Only the player takes it, and not while any boost is running, so boost timers never stack.
+		if (other.gameObject.tag == "Player" && !playerScript.hasCollectSuperJump && !playerScript.isInitialBoostOn) {
 			localCollider = other;
 			gameObject.SetActive (false);
 			player.transform.localScale = new Vector3(0.7f,0.7f,0.7f);

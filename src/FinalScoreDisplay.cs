@@ -71,6 +71,7 @@ public class FinalScoreDisplay : MonoBehaviour {
 	private void DeactivateGUI () {
 		scoreText.enabled 	= false;
 		distanceGUI.enabled	= false;
+		coinGUI.enabled		= false;
 	}
 	
 	public void ActivateGUI () {

@@ -19,8 +19,8 @@ public class GeneralisedURLOpener : MonoBehaviour {
 			Vector3 wp = Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position);
 			Vector2 touchPos = new Vector2 (wp.x, wp.y);
 			
-			// Any touch phase triggers this, so one press can call OpenURL on several frames.
-			if (collider2D == Physics2D.OverlapPoint (touchPos)) {
+			// Opened once, when the touch is released over the button.
+			if (collider2D == Physics2D.OverlapPoint (touchPos) && Input.GetTouch (0).phase == TouchPhase.Ended) {
 				
 				Application.OpenURL(URL);
 				

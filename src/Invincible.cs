@@ -19,9 +19,10 @@ public class Invincible : MonoBehaviour {
 				playerScript.invincible=true;
 				Invoke("SetInvincibleModeFalse", Duration);
 				// Hidden rather than destroyed, because destroying it would drop the pending
-				// Invoke that clears invincibility.
+				// Invoke that clears invincibility. Its collider goes too, so it is taken once.
 				SpriteRenderer spriteRenderer=GetComponent<SpriteRenderer>();
 				spriteRenderer.enabled=false;	
+				collider2D.enabled=false;
 				child1.SetActive(false);
 				child2.SetActive(false);
 			}

@@ -17,9 +17,10 @@ public class MagnetSelf : MonoBehaviour {
 				playerScript.SetMagnetOn(Duration);
 				Invoke("SetMagnetModeFalse", Duration);
 				// Hidden rather than destroyed, so the Invoke that clears MagnetModeOn still
-				// fires.
+				// fires. Its collider goes too, so it is taken once.
 				SpriteRenderer spriteRenderer=GetComponent<SpriteRenderer>();
 				spriteRenderer.enabled=false;	
+				collider2D.enabled=false;
 				child.SetActive(false);
 			}
 		}

@@ -18,7 +18,7 @@ public class Mover : MonoBehaviour {
 	}
 	
 	void Update () {
-	  // Scaled by deltaTime: at 60 fps a velocity of 120 gives 2 units/s.
-	  rigidbody2D.velocity = new Vector2(velocity.x*Time.deltaTime , velocity.y*Time.deltaTime);
+	  // In units per second, the same at any frame rate.
+	  rigidbody2D.velocity = new Vector2(velocity.x , velocity.y);
 	}
 }

@@ -5,17 +5,13 @@ public class NoThanks : MonoBehaviour {
 	public Vector3 originalScale;
 	public Vector3 onButtonPressScale;
 
-	/// <summary>
-	/// Assigned only in the Began branch. The Ended branch relies on the touch having begun over
-	/// this button.
-	/// </summary>
 	private FinalScoreDisplay finalScoreDisplay;
 
 	public GameObject RateItContainer;
 
 	// Use this for initialization
 	void Start () {
-
+		finalScoreDisplay = Camera.main.GetComponent<FinalScoreDisplay>();
 	}
 	
 	// Update is called once per frame

@@ -11,7 +11,7 @@ public class RateNow : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-
+		finalScoreDisplay = Camera.main.GetComponent<FinalScoreDisplay>();
 	}
 	
 	// Update is called once per frame
@@ -30,8 +30,6 @@ public class RateNow : MonoBehaviour {
 				if (Input.GetTouch (0).phase == TouchPhase.Began) {
 					
 					transform.localScale = onButtonPressScale;
-					// Fetched only on Began. The Ended branch below needs it, so the touch must
-					// begin over this button.
 					finalScoreDisplay = Camera.main.GetComponent<FinalScoreDisplay>();
 					finalScoreDisplay.playButtonSound();
 				} 

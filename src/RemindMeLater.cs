@@ -14,7 +14,7 @@ public class RemindMeLater : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		
+		finalScoreDisplay = Camera.main.GetComponent<FinalScoreDisplay>();
 	}
 	
 	// Update is called once per frame

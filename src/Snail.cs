@@ -27,7 +27,7 @@ public class Snail : MonoBehaviour
 	
 	void Update () 
 	{
-        rigidbody2D.velocity = new Vector2(velocity.x*Time.deltaTime, velocity.y*Time.deltaTime);
+        rigidbody2D.velocity = new Vector2(velocity.x, velocity.y);
 	}
 
     /// <summary>

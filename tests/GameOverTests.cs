@@ -7,6 +7,14 @@ public class GameOverTests : GameTest {
 		Load ("GameOverScene");
 	}
 
+	// A touch that begins off the button, slides onto it and ends there.
+	static void SlideOnto (string button) {
+		Vector2 point = Program.ScreenPoint (button).Value;
+		Program.Press (point + new Vector2 (200, 0), TouchPhase.Began);
+		Program.Press (point, TouchPhase.Ended);
+		Input.touches = new Touch[0];
+	}
+
 	[Fact]
 	public void TheScoreIsFourPerCoinPlusStarsPlusDistanceAndTheButtonsLoad () {
 		PlayerPrefs.SetInt ("CoinScore", 10);
@@ -37,7 +45,7 @@ public class GameOverTests : GameTest {
 		Visit ();
 		Assert.NotNull (GameObject.Find ("RateIt"));
 		Assert.False (Get<GUIText> ("Score").enabled);
-		Program.Tap ("RemindMeLater");
+		SlideOnto ("RemindMeLater");
 		Assert.Null (GameObject.Find ("RateIt"));
 		Assert.True (Get<GUIText> ("Score").enabled);
 		Assert.False (PlayerPrefs.HasKey ("mustNotShowRateIt") || PlayerPrefs.HasKey ("alreadyRated"));
@@ -50,12 +58,15 @@ public class GameOverTests : GameTest {
 	}
 
 	[Theory]
-	[InlineData ("NoThanks", "mustNotShowRateIt")]
-	[InlineData ("RateNow", "alreadyRated")]
-	public void EitherStoredAnswerStopsThePromptForGood (string button, string key) {
+	[InlineData ("NoThanks", "mustNotShowRateIt", false)]
+	[InlineData ("RateNow", "alreadyRated", true)]
+	public void EitherStoredAnswerStopsThePromptForGood (string button, string key, bool slide) {
 		PlayerPrefs.SetInt ("noOfTimesPlayed", 4);
 		Visit ();
-		Program.Tap (button);
+		if (slide)
+			SlideOnto (button);
+		else
+			Program.Tap (button);
 		Assert.True (PlayerPrefs.HasKey (key));
 		Assert.True (Get<GUIText> ("Score").enabled);
 		Assert.Equal (button == "RateNow", Printed.Contains ("url: https://play.google.com/store"));

@@ -106,7 +106,7 @@ public class MenuTests : GameTest {
 		Program.Tap ("Twitter");
 		Assert.Contains ("url: https://example.com/twitter", Printed);
 		Program.Tap ("WebLink");
-		Assert.Contains ("url: https://example.com\n", Printed.Replace ("\r", ""));
+		Assert.Single (Printed.Replace ("\r", "").Split ('\n'), "url: https://example.com");
 		Program.Tap ("Back");
 		Assert.Equal ("StartScreen", Application.loadedLevelName);
 		Program.Tap ("Help");
@@ -119,6 +119,6 @@ public class MenuTests : GameTest {
 		Load ("StartScreen");
 		Program.Tap ("Rate");
 		Assert.True (PlayerPrefs.HasKey ("alreadyRated"));
-		Assert.Contains ("url: https://play.google.com/store/apps/details?id=com.example.jumpgame", Printed);
+		Assert.Single (Printed.Replace ("\r", "").Split ('\n'), "url: https://play.google.com/store/apps/details?id=com.example.jumpgame&hl=en");
 	}
 }

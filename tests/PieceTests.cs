@@ -148,6 +148,9 @@ public class PieceTests : GameTest {
 		Program.Wait (1.1f);
 		Assert.False (Player.invincible);
 		Assert.Equal (0.45f, Player.transform.localScale.x);
+		Player.transform.position = star.transform.position;
+		Host.Frame ();
+		Assert.False (Player.invincible);
 	}
 
 	[Fact]
@@ -272,21 +275,25 @@ public class PieceTests : GameTest {
 	public void MoversReverseEveryDurationAndEnemiesKeepTheirVelocity () {
 		Mover mover = Moving<Mover> ("Mover", 3, 5);
 		mover.move = true;
-		mover.velocity = new Vector2 (120, 0);
+		mover.velocity = new Vector2 (2, 0);
 		mover.duration = 1;
 		PadMover pad = Moving<PadMover> ("Pad", -3, 5);
-		pad.velocityX = 120;
+		pad.velocityX = 2;
 		pad.duration = 1;
 		CartMover cart = Moving<CartMover> ("Cart", 0, 8);
-		cart.velocityX = 120;
+		cart.velocityX = 2;
 		cart.duration = 1;
+		Snail snail = Moving<Snail> ("Snail", -3, 12);
+		snail.move = true;
+		snail.velocity = new Vector2 (2, 0);
+		snail.duration = 1;
 		Moving<EnemyMover> ("EnemyMover", 3, 10).velocity = new Vector2 (1, 0);
 		Host.Frame ();
 		Host.Frame ();
-		foreach (string name in new[] { "Mover", "Pad", "Cart" })
+		foreach (string name in new[] { "Mover", "Pad", "Cart", "Snail" })
 			Assert.Equal (-2f, Get<Rigidbody2D> (name).velocity.x, 3);
 		Program.Wait (1.05f);
-		foreach (string name in new[] { "Mover", "Pad", "Cart" })
+		foreach (string name in new[] { "Mover", "Pad", "Cart", "Snail" })
 			Assert.Equal (2f, Get<Rigidbody2D> (name).velocity.x, 3);
 		Assert.Equal (1f, Get<Rigidbody2D> ("EnemyMover").velocity.x);
 		Assert.True (Get<Transform> ("EnemyMover").position.x > 4);

@@ -127,7 +127,10 @@ public class PlayTests : GameTest {
 	}
 
 	[Fact]
-	public void MainGameLoadsABannerAtTheBottom () {
+	public void MainGameLoadsABannerAtTheBottomAndDestroysItWithTheScene () {
 		Assert.Contains ("banner: ca-app-pub-0000000000000000/0000000000 320x50 at Bottom, request loaded", Printed);
+		Assert.DoesNotContain ("destroyed", Printed);
+		Load ("MainGame");
+		Assert.Contains ("banner: ca-app-pub-0000000000000000/0000000000 destroyed", Printed);
 	}
 }

@@ -15,6 +15,10 @@ namespace GoogleMobileAds.Api {
 		public void LoadAd (AdRequest request) {
 			client.LoadAd (request);
 		}
+
+		public void Destroy () {
+			client.DestroyBannerView ();
+		}
 	}
 
 	public class AdSize {

@@ -1,5 +1,5 @@
 // Stand-in for the ad service behind a banner: no network. It keeps the banner's unit id, size and
-// position, and prints one line when a request is loaded into it.
+// position, and prints one line when a request is loaded into it and one when it is destroyed.
 using System;
 using GoogleMobileAds.Api;
 
@@ -21,7 +21,7 @@ namespace GoogleMobileAds.Common {
 			Console.WriteLine ("banner: " + adUnitId + " " + adSize.width + "x" + adSize.height + " at " + position + ", request loaded");
 		}
 
-		// Nothing is drawn, so there is nothing to show, hide or free.
+		// Nothing is drawn, so there is nothing to show or hide.
 		public void ShowBannerView () {
 		}
 
@@ -29,6 +29,7 @@ namespace GoogleMobileAds.Common {
 		}
 
 		public void DestroyBannerView () {
+			Console.WriteLine ("banner: " + adUnitId + " destroyed");
 		}
 	}
 }

@@ -159,12 +159,16 @@ namespace UnityEngine {
 			return false;
 		}
 
+		// Behaviours that have started are sent OnDestroy as their object goes.
 		static void Remove (GameObject g) {
 			foreach (GameObject o in objects)
 				if (o == g || IsChildOf (o.transform, g.transform)) {
 					o.destroyed = true;
-					foreach (Component c in o.components)
+					foreach (Component c in o.components) {
+						if (c is MonoBehaviour && ((MonoBehaviour)c).started && !c.destroyed)
+							((MonoBehaviour)c).Send ("OnDestroy");
 						c.destroyed = true;
+					}
 				}
 			g.destroyed = true;
 			invokes.RemoveAll (c => c.target.destroyed);
