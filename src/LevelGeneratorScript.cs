@@ -147,7 +147,7 @@ public class LevelGeneratorScript : MonoBehaviour {
 				string loadString = "Prefabs/LevelDesign/Easy/Level"+index.ToString();
 				// Every name built here must exist as a prefab under a Resources folder.
 				// Instantiate throws if Load returns null.
-				GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+				GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 				newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 				previousIndex=index;
 					
@@ -155,7 +155,7 @@ public class LevelGeneratorScript : MonoBehaviour {
 				// Easy pieces Level1 to Level23.
 				index = Random.Range (1, 24);
 				string loadString = "Prefabs/LevelDesign/Easy/Level"+index.ToString();
-				GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+				GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 				newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 				previousIndex=index;
 				
@@ -165,14 +165,14 @@ public class LevelGeneratorScript : MonoBehaviour {
 				if (selectOne==1){
 					index = Random.Range (1, 24);
 					string loadString = "Prefabs/LevelDesign/Easy/Level"+index.ToString();
-					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 					newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 					previousIndex=index;
 				} else {
 
 					index = Random.Range (1, 24);
 					string loadString = "Prefabs/LevelDesign/Medium/Level"+index.ToString();
-					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 					newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 					previousIndex=index;
 				}
@@ -182,20 +182,20 @@ public class LevelGeneratorScript : MonoBehaviour {
 				if (selectOne==1){
 					index = Random.Range (1, 24);
 					string loadString = "Prefabs/LevelDesign/Easy/Level"+index.ToString();
-					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 					newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 					previousIndex=index;
 				} else if (selectOne==2) {
 					index = Random.Range (1, 16);	
 					string loadString = "Prefabs/LevelDesign/Hard/Level"+index.ToString();
-					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 					newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 					previousIndex=index;				
 				} else {
 
 					index = Random.Range (1, 24);
 					string loadString = "Prefabs/LevelDesign/Medium/Level"+index.ToString();
-					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 					newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 					previousIndex=index;
 				}
@@ -205,19 +205,19 @@ public class LevelGeneratorScript : MonoBehaviour {
 				if (selectOne==1){
 					index = Random.Range (1, 24);			
 					string loadString = "Prefabs/LevelDesign/Easy/Level"+index.ToString();
-					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 					newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 					previousIndex=index;
 				} else if (selectOne ==2 || selectOne==3 || selectOne ==4){
 					index = Random.Range (1, 24);			
 					string loadString = "Prefabs/LevelDesign/Medium/Level"+index.ToString();
-					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 					newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 					previousIndex=index;
 				} else {
 					index = Random.Range (1, 16);
 					string loadString = "Prefabs/LevelDesign/Hard/Level"+index.ToString();
-					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 					newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 					previousIndex=index;
 				}	
@@ -227,21 +227,21 @@ public class LevelGeneratorScript : MonoBehaviour {
 				if (selectOne==1){
 					index = Random.Range (1, 24);			
 					string loadString = "Prefabs/LevelDesign/Medium/Level"+index.ToString();
-					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 					newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 					previousIndex=index;
 				}
 				if (selectOne==2){
 					index = Random.Range (1, 16);
 					string loadString = "Prefabs/LevelDesign/Hard/Level"+index.ToString();
-					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 					newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 					previousIndex=index;
 				}
 				if (selectOne==3){
 					index = Random.Range (1, 7);
 					string loadString = "Prefabs/LevelDesign/VeryHard/Level"+index.ToString();
-					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 					newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 					previousIndex=index;
 				}
@@ -250,7 +250,7 @@ public class LevelGeneratorScript : MonoBehaviour {
 					// above and land here as a Medium piece.
 					index = Random.Range (1, 24);
 					string loadString = "Prefabs/LevelDesign/Medium/Level"+index.ToString();
-					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString) as GameObject);
+					GameObject newPlatform = (GameObject)Instantiate(Resources.Load(loadString));
 					newPlatform.transform.position = new Vector3 (0f ,position, 0f);
 					previousIndex=index;
 			}

@@ -19,7 +19,7 @@ public class SplashScreen : MonoBehaviour {
 
 		startFading = false;
 
-		spriteRenderer = GetComponent <SpriteRenderer> () as SpriteRenderer;
+		spriteRenderer = GetComponent <SpriteRenderer> ();
 
 		// Both delays count from Start. If startGameAfter is shorter than StartFadeAfter, the
 		// scene changes before any fade.

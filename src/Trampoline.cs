@@ -11,7 +11,7 @@ public class Trampoline : MonoBehaviour {
 	private GameObject character;
 
 	void Start () {
-		character = GameObject.FindGameObjectWithTag ("Player") as GameObject;
+		character = GameObject.FindGameObjectWithTag ("Player");
 	}
 
 
@@ -33,7 +33,7 @@ public class Trampoline : MonoBehaviour {
 			// read before the tag check, so every entering collider needs a Rigidbody2D.
 			if (other.rigidbody2D.velocity.y < 0 && other.gameObject.tag == "Player") {
 
-				TapToJump ttj = other.gameObject.GetComponent<TapToJump>() as TapToJump;
+				TapToJump ttj = other.gameObject.GetComponent<TapToJump>();
 
 				if (ttj.dead == false) {
 
@@ -41,14 +41,14 @@ public class Trampoline : MonoBehaviour {
 					other.rigidbody2D.velocity = new Vector2 (0, velocity);
 					
 					
-					Animator ani = other.gameObject.GetComponent<Animator>() as Animator;
+					Animator ani = other.gameObject.GetComponent<Animator>();
 					ani.SetTrigger ("Flip");
 
-					Animator aniTram = gameObject.GetComponent<Animator> () as Animator;
+					Animator aniTram = gameObject.GetComponent<Animator> ();
 					aniTram.SetTrigger ("Press");
 
 					//Play Sounds
-					LevelGeneratorScript lg = Camera.main.GetComponent<LevelGeneratorScript>() as LevelGeneratorScript;
+					LevelGeneratorScript lg = Camera.main.GetComponent<LevelGeneratorScript>();
 
 					// Only the object named "Trampoline" plays the catapult sound. Any other name
 					// plays the rubber-band sound.

@@ -13,7 +13,7 @@ public class Umbrella : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter2D (Collider2D other) {
 		
-		TapToJump ttj = other.gameObject.GetComponent<TapToJump> () as TapToJump;
+		TapToJump ttj = other.gameObject.GetComponent<TapToJump> ();
 
 		if (ttj.powerJumpModeActive == false) {
 

@@ -12,7 +12,7 @@ public class UpwardsPropellerScript : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		character = GameObject.FindGameObjectWithTag ("Player") as GameObject;
+		character = GameObject.FindGameObjectWithTag ("Player");
 	}
 	
 	// Update is called once per frame
@@ -35,8 +35,8 @@ public class UpwardsPropellerScript : MonoBehaviour {
 		if (other.gameObject.tag == "Player") {
 			//setting up how much velocity the propellers give to player on contact
 			
-			TapToJump ttj = other.gameObject.GetComponent<TapToJump>() as TapToJump;	//getting componnent
-			LevelGeneratorScript lg = Camera.main.GetComponent<LevelGeneratorScript>() as LevelGeneratorScript;
+			TapToJump ttj = other.gameObject.GetComponent<TapToJump>();	//getting componnent
+			LevelGeneratorScript lg = Camera.main.GetComponent<LevelGeneratorScript>();
 			
 			if (ttj.dead == false) {
 				other.rigidbody2D.velocity = new Vector2 (0, velocity);
@@ -44,7 +44,7 @@ public class UpwardsPropellerScript : MonoBehaviour {
 				if (gameObject.name == "GreenSmiley") {
 					// A single tagged effect is moved to the player and replayed rather than
 					// spawned. YellowSmiley and BlueCol share the VioletEffect object.
-					GameObject particleEffect = GameObject.FindGameObjectWithTag ("RedEffect") as GameObject;
+					GameObject particleEffect = GameObject.FindGameObjectWithTag ("RedEffect");
 					particleEffect.transform.position = other.transform.position;
 					particleEffect.particleSystem.Play ();
 
@@ -53,7 +53,7 @@ public class UpwardsPropellerScript : MonoBehaviour {
 				}
 				
 				if (gameObject.name == "YellowSmiley") {
-					GameObject particleEffect = GameObject.FindGameObjectWithTag ("VioletEffect") as GameObject;
+					GameObject particleEffect = GameObject.FindGameObjectWithTag ("VioletEffect");
 					particleEffect.transform.position = other.transform.position;
 					particleEffect.particleSystem.Play ();
 
@@ -61,7 +61,7 @@ public class UpwardsPropellerScript : MonoBehaviour {
 					ttj.starScore++;
 				}
 				if (gameObject.name == "BlueCol") {
-					GameObject particleEffect = GameObject.FindGameObjectWithTag ("VioletEffect") as GameObject;
+					GameObject particleEffect = GameObject.FindGameObjectWithTag ("VioletEffect");
 					particleEffect.transform.position = other.transform.position;
 					particleEffect.particleSystem.Play ();
 
@@ -70,7 +70,7 @@ public class UpwardsPropellerScript : MonoBehaviour {
 				}
 
 				if (gameObject.name == "Coin") {
-					GameObject particleEffect = GameObject.FindGameObjectWithTag ("CoinPuff") as GameObject;
+					GameObject particleEffect = GameObject.FindGameObjectWithTag ("CoinPuff");
 					particleEffect.transform.position = other.transform.position;
 					particleEffect.particleSystem.Play ();
 					ttj.coinScore++;
