@@ -52,16 +52,14 @@ public class SFXControllerScript : MonoBehaviour {
 			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position );
 			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			if(collider2D == Physics2D.OverlapPoint(touchPos)){
-				Touch touch3 = Input.GetTouch(0);
-				touch = touch3;
 
 				// The click plays on touch-down, before the toggle, so it uses the volume that was
 				// in effect before the change.
-				if (touch3.phase == TouchPhase.Began) {
+				if (touch.phase == TouchPhase.Began) {
 					mainMenuOptionsScript.playButtonSound();
 				}			
 				
-				if (touch3.phase == TouchPhase.Ended){ 
+				if (touch.phase == TouchPhase.Ended){ 
 				   transform.localScale = onButtonPressScale;
 					
 					Animator controlSFX = GetComponent<Animator>();

@@ -52,16 +52,14 @@ public class SoundControllerScript : MonoBehaviour {
 			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position );
 			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			if(collider2D == Physics2D.OverlapPoint(touchPos)){
-				Touch touch3 = Input.GetTouch(0);
-				touch = touch3;
 
 				// The click plays on touch-down, before the toggle, so the sound-effect setting
 				// still applies to it.
-				if (touch3.phase == TouchPhase.Began) {
+				if (touch.phase == TouchPhase.Began) {
 					mainMenuOptionsScript.playButtonSound();
 				}			
 				
-				if (touch3.phase == TouchPhase.Ended){ 
+				if (touch.phase == TouchPhase.Ended){ 
 				
 					Animator controlSound = GetComponent<Animator>();
 				

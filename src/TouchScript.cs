@@ -23,16 +23,14 @@ public class TouchScript : MonoBehaviour {
 			// Only reacts when the collider under the touch point is this object's own 2D
 			// collider.
 			if(collider2D == Physics2D.OverlapPoint(touchPos)){
-				Touch touch3 = Input.GetTouch(0);
-				touch = touch3;
-				if (touch3.phase == TouchPhase.Began) 
+				if (touch.phase == TouchPhase.Began) 
 				   transform.localScale = new Vector3 (0.55f, 0.55f, 1.0f);				
 				
-				if (touch3.phase == TouchPhase.Stationary) 
+				if (touch.phase == TouchPhase.Stationary) 
 				   transform.localScale = new Vector3 (0.55f, 0.55f, 1.0f);	
 
 				
-				if (touch3.phase == TouchPhase.Ended){ 
+				if (touch.phase == TouchPhase.Ended){ 
 				   transform.localScale = new Vector3 (0.65f, 0.65f, 1.0f);
 				   optionsScript.playButtonSound();
 				   Application.LoadLevel(LevelName);

@@ -24,17 +24,15 @@ public class TwitterUrl : MonoBehaviour {
 			Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position );
 			Vector2 touchPos = new Vector2(wp.x, wp.y);
 			if(collider2D == Physics2D.OverlapPoint(touchPos)){
-				Touch touch3 = Input.GetTouch(0);
-				touch = touch3;
-				if (touch3.phase == TouchPhase.Began) 
+				if (touch.phase == TouchPhase.Began) 
 				   transform.localScale = onButtonPressScale;				
 				
-				if (touch3.phase == TouchPhase.Stationary) 
+				if (touch.phase == TouchPhase.Stationary) 
 				   transform.localScale = onButtonPressScale;					
 				
 				// The press scale is kept on release over the button; the check below then sets
 				// originalScale in the same frame.
-				if (touch3.phase == TouchPhase.Ended){ 
+				if (touch.phase == TouchPhase.Ended){ 
 				   transform.localScale = onButtonPressScale;
 				   // The sound player is looked up on the main camera at each release, so that
 				   // camera must carry a CreditsPageSFXPlayer.
