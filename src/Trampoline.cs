@@ -19,10 +19,10 @@ public class Trampoline : MonoBehaviour {
 		
 		
 		//Cleaning Unused Springs on the go
-		float superDiss =  character.transform.position.y - transform.position.y;
+		float distance =  character.transform.position.y - transform.position.y;
 		
 		// Deactivated, not destroyed.
-		if (superDiss > 12) {
+		if (distance > 12) {
 			gameObject.SetActive(false);
 		}	
 	}

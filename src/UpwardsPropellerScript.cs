@@ -22,9 +22,9 @@ public class UpwardsPropellerScript : MonoBehaviour {
 		if (character) {
 			// Unlike Trampoline, this sweep checks the player reference first, so it skips the
 			// check when no Player-tagged object was found.
-			float superDiss = character.transform.position.y - transform.position.y;
+			float distance = character.transform.position.y - transform.position.y;
 		
-			if (superDiss > 12) {
+			if (distance > 12) {
 				gameObject.SetActive (false);
 			}
 		}
