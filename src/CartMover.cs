@@ -19,7 +19,7 @@ public class CartMover : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		rigidbody2D.velocity = new Vector2(velocityX,0);
+		rigidbody2D.velocity = new Vector2(velocityX/60f,0);
 		rigidbody2D.angularVelocity = velocityX;
 
 	

@@ -18,7 +18,7 @@ public class Mover : MonoBehaviour {
 	}
 	
 	void Update () {
-	  // In units per second, the same at any frame rate.
-	  rigidbody2D.velocity = new Vector2(velocity.x , velocity.y);
+	  // A velocity of 120 gives 2 units/s at any frame rate, as it did at 60 fps.
+	  rigidbody2D.velocity = new Vector2(velocity.x/60f , velocity.y/60f);
 	}
 }

@@ -21,6 +21,6 @@ public class PadMover : MonoBehaviour
 	
 	void Update () 
 	{
-        rigidbody2D.velocity = new Vector2(velocityX, 0);
+        rigidbody2D.velocity = new Vector2(velocityX/60f, 0);
 	}
 }

@@ -27,7 +27,7 @@ public class Snail : MonoBehaviour
 	
 	void Update () 
 	{
-        rigidbody2D.velocity = new Vector2(velocity.x, velocity.y);
+        rigidbody2D.velocity = new Vector2(velocity.x/60f, velocity.y/60f);
 	}
 
     /// <summary>

@@ -275,17 +275,17 @@ public class PieceTests : GameTest {
 	public void MoversReverseEveryDurationAndEnemiesKeepTheirVelocity () {
 		Mover mover = Moving<Mover> ("Mover", 3, 5);
 		mover.move = true;
-		mover.velocity = new Vector2 (2, 0);
+		mover.velocity = new Vector2 (120, 0);
 		mover.duration = 1;
 		PadMover pad = Moving<PadMover> ("Pad", -3, 5);
-		pad.velocityX = 2;
+		pad.velocityX = 120;
 		pad.duration = 1;
 		CartMover cart = Moving<CartMover> ("Cart", 0, 8);
-		cart.velocityX = 2;
+		cart.velocityX = 120;
 		cart.duration = 1;
 		Snail snail = Moving<Snail> ("Snail", -3, 12);
 		snail.move = true;
-		snail.velocity = new Vector2 (2, 0);
+		snail.velocity = new Vector2 (120, 0);
 		snail.duration = 1;
 		Moving<EnemyMover> ("EnemyMover", 3, 10).velocity = new Vector2 (1, 0);
 		Host.Frame ();
